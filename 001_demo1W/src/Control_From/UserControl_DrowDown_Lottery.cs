@@ -1,0 +1,338 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using System.Drawing;
+using PopupTool;
+using Socket.DataPackRecive;
+
+namespace demo1W.Control_From
+{
+    public partial class UserControl_DrowDown_Lottery : UserControl
+    {
+        /// <summary>
+        /// One 140×36 button per game, stacked at a 37 px pitch. The control height is 37 × count;
+        /// for example, 3 games give 111 px, and an empty list gives 0.
+        /// </summary>
+        Point point = new Point(2, 0);
+        /// <summary>
+        /// Static, so GetControl reaches only the popup of the most recently constructed drop-down.
+        /// </summary>
+        static Popup thisControlPopup;
+        int x = 140;
+        List<LotteryId> _lotteryDatas;
+        /// <summary>
+        /// Starts as a detached placeholder, so the first click always differs from it and raises
+        /// the change event.
+        /// </summary>
+        Button checkButton = new Button();
+        Dictionary<string, Button> buttons = new Dictionary<string, Button>();
+        Image pic = Properties.Resources.bt_PlanGroup;
+        Image picEnter = Properties.Resources.bt_PlanGroupEnter;
+        Image picDown = Properties.Resources.bt_PlanGroupDown;
+
+        /// <summary>
+        /// Arguments are the lottery id (the button Tag) and the display name.
+        /// </summary>
+        public event Action<string,string> eventLotteryChange;
+        public UserControl_DrowDown_Lottery(List<LotteryId> lotteryDatas) 
+        {
+            InitializeComponent();
+            _lotteryDatas = lotteryDatas;
+            LoadWindwos();
+            thisControlPopup = new Popup(this);
+        }
+
+        private void LoadWindwos()
+        {
+            int a = 0;
+            this.Size = new Size(x, 37 * _lotteryDatas.Count());
+
+            foreach(var item in _lotteryDatas)
+            {
+                a++;
+                Button button = new Button()
+                {
+                    FlatStyle = FlatStyle.Flat,
+                    Size = new Size(x, 36),
+                    Location = new Point(point.X, point.Y + (a - 1) * 37),
+                    BackgroundImage = pic,
+                    BackgroundImageLayout = ImageLayout.Stretch,
+                    Font = new Font("微软雅黑", 12f),
+                    Text = item.Lottery_name,
+                    Tag = item.Lottery_id
+                };
+                button.FlatAppearance.BorderSize = 0;
+                button.Click += Bt_Click;
+                button.MouseDown += Bt_MouseDown;
+                button.MouseEnter += Bt_MouseEnter;
+                button.MouseLeave += Bt_MouseLeave;
+
+
+                // A duplicate lottery id makes Dictionary.Add throw ArgumentException.
+                this.buttons.Add(item.Lottery_id, button);
+                this.Controls.Add(button);
+            }
+        }
+
+        private void Bt_MouseLeave(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            // Swaps only between the normal and hover images, so a pressed button keeps its
+            // pressed image.
+            if (button.BackgroundImage == this.picEnter)
+                button.BackgroundImage = this.pic;
+        }
+
+        private void Bt_MouseEnter(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            if (button.BackgroundImage == this.pic)
+                button.BackgroundImage = this.picEnter;
+        }
+
+        private void Bt_MouseDown(object sender, MouseEventArgs e)
+        {
+            Button button = (Button)sender;
+            // The pressed image stays until a different button is clicked and resets it.
+            button.BackgroundImage = this.picDown;
+        }
+
+        private void Bt_Click(object sender, EventArgs e)
+        {
+        
+            Button button = (Button)sender;
+            Button button2 = this.checkButton;
+            // Clicking the already selected game only closes the popup and raises no event.
+            if (button != button2)
+            {
+                this.checkButton = button;
+                button2.BackgroundImage = this.pic;
+                eventLotteryChange?.Invoke(button.Tag.ToString(), button.Text);
+            }
+            thisControlPopup.Close();
+        }
+        public static Popup GetControl()
+        {
+            // Throws until the constructor has run at least once.
+            if (thisControlPopup == null) throw new Exception();
+            else
+                return thisControlPopup;
+        }
+
+        /// <summary>
+        /// Selects a game from code as if clicked, so eventLotteryChange is raised. An unknown id
+        /// throws KeyNotFoundException.
+        /// </summary>
+        internal void CheckLottery(string v)
+        {
+            Button button = this.buttons[v];
+            this.Bt_MouseDown(button, null);
+            this.Bt_Click(button, null);
+        }
+    }
+
+
+    public partial class UserControl_DrowDown_lottery201 : UserControl
+    {
+        /// <summary>
+        /// Same row layout as UserControl_DrowDown_Lottery, but with 156 px buttons, and the
+        /// control is never resized to the list.
+        /// </summary>
+        private Point point = new Point(2, 0);
+        /// <summary>
+        /// Reused until disposed; a new instance is built only if this is null or disposed.
+        /// </summary>
+        private static UserControl_DrowDown_lottery201 thisControl;
+        List<LishiwangLib.LotteryId> _lotteryDatas;
+        Dictionary<string, Button> buttons = new Dictionary<string, Button>();
+        Button checkButton = new Button();
+        Image pic = Properties.Resources.bt_plan;
+        Image picEnter = Properties.Resources.bt_planEnter;
+        Image picDown = Properties.Resources.bt_planDown;
+        public event Action<string> eventLotteryCheck;
+
+        private UserControl_DrowDown_lottery201(List<LishiwangLib.LotteryId> lotteryDatas)
+        {
+            InitializeComponent();
+            _lotteryDatas = lotteryDatas;
+            LoadWindwos();
+        }
+
+        private void UserControl_DrowDown_lottery201_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void LoadWindwos()
+        {
+            int a = 0;
+            foreach (var item in _lotteryDatas)
+            {
+                a++;
+                Button button = new Button()
+                {
+                    FlatStyle = FlatStyle.Flat,
+                    Size = new Size(156, 36),
+                    Location = new Point(point.X, point.Y + (a - 1) * 37),
+                    BackgroundImage = pic,
+                    BackgroundImageLayout = ImageLayout.Stretch,
+                    Font = new Font("微软雅黑", 12f),
+                    Text = item.Lottery_name,
+                    Tag = item.Lottery_id
+                };
+                button.FlatAppearance.BorderSize = 0;
+                button.Click += Bt_Click;
+                button.MouseDown += Bt_MouseDown;
+                button.MouseEnter += Bt_MouseEnter;
+                button.MouseLeave += Bt_MouseLeave;
+
+
+                this.buttons.Add(item.Lottery_id, button);
+                this.Controls.Add(button);
+            }
+        }
+
+        private void Bt_MouseLeave(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            if (button.BackgroundImage == this.picEnter)
+                button.BackgroundImage = this.pic;
+        }
+
+        private void Bt_MouseEnter(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            if (button.BackgroundImage == this.pic)
+                button.BackgroundImage = this.picEnter;
+        }
+
+        private void Bt_MouseDown(object sender, MouseEventArgs e)
+        {
+            Button button = (Button)sender;
+            button.BackgroundImage = this.picDown;
+        }
+
+        private void Bt_Click(object sender, EventArgs e)
+        {
+            Button button = (Button)sender;
+            Button button2 = this.checkButton;
+            this.checkButton = button;
+            // Compares by Text, not reference, and checkButton is updated even when nothing
+            // changes. Two buttons with the same name never raise the event between each other.
+            if (button2.Text != button.Text)
+            {
+                button2.BackgroundImage = this.pic;
+                eventLotteryCheck?.Invoke(button.Tag.ToString());
+            }
+        }
+
+        /// <summary>
+        /// lotteryDatas is used only when a new instance is built; otherwise it is ignored.
+        /// </summary>
+        public static UserControl_DrowDown_lottery201 GetControl(List<LishiwangLib.LotteryId> lotteryDatas)
+        {
+            if (thisControl == null || thisControl.IsDisposed)
+            {
+                thisControl = new UserControl_DrowDown_lottery201(lotteryDatas);
+            }
+            return thisControl;
+        }
+
+        internal void CheckLottery(string v)
+        {
+            Button button = this.buttons[v];
+            this.Bt_MouseDown(button, null);
+            this.Bt_Click(button, null);
+        }
+    }
+
+    public partial class UserControl_DrowDown_User : UserControl
+    {
+        /// <summary>
+        /// Main form whose size and location the overlay copies.
+        /// </summary>
+        private Form _mainFrom;
+        private Form shadeForm;
+
+        public UserControl_DrowDown_User(Form mainfrom)
+        {
+            this.InitializeComponent();
+            this._mainFrom = mainfrom;
+        }
+
+        public void btRechanrge_Click(object sender, EventArgs e)
+        {
+            // Each click builds a new overlay that exactly covers the main form, starting fully
+            // transparent.
+            this.shadeForm = new Form();
+            this.shadeForm.Size = this._mainFrom.Size;
+            this.shadeForm.BackColor = Color.Black;
+            this.shadeForm.Opacity = 0.0;
+            this.shadeForm.FormBorderStyle = FormBorderStyle.None;
+            this.shadeForm.StartPosition = FormStartPosition.Manual;
+            this.shadeForm.Location = this._mainFrom.Location;
+            this.shadeForm.ShowIcon = false;
+            this.shadeForm.ShowInTaskbar = false;
+            this.shadeForm.FormClosing += new FormClosingEventHandler(this.CloseA);
+            this.shadeForm.Show(this._mainFrom);
+            // Fade-in runs on a worker thread because ShowDialog below blocks this thread. Steps
+            // of 0.2 every 20 ms stop at the first value ≥ 0.5, so the overlay ends near 0.6 after
+            // about 60 ms.
+            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.OpacityUp));
+            thread.Start();
+            Recharge form = new Recharge();
+            form.ShowInTaskbar = false;
+            // Owned by the overlay so the dialog stays above it. Closing the overlay afterwards
+            // triggers the fade-out in CloseA.
+            form.ShowDialog(this.shadeForm);
+            this.shadeForm.Close();
+        }
+
+        private void OpacityUp()
+        {
+            while (this.shadeForm.Opacity < 0.5)
+            {
+                this._mainFrom.Invoke(new Action(() => this.shadeForm.Opacity += 0.2));
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread inside FormClosing, blocking for a few 20 ms steps before the
+        /// overlay closes.
+        /// </summary>
+        private void CloseA(object sender, FormClosingEventArgs e)
+        {
+            while (this.shadeForm.Opacity > 0.0)
+            {
+                this.shadeForm.Opacity -= 0.2;
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Same overlay sequence as btRechanrge_Click, but hosting ChangePassword.
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            this.shadeForm = new Form();
+            this.shadeForm.Size = this._mainFrom.Size;
+            this.shadeForm.BackColor = Color.Black;
+            this.shadeForm.Opacity = 0.0;
+            this.shadeForm.FormBorderStyle = FormBorderStyle.None;
+            this.shadeForm.StartPosition = FormStartPosition.Manual;
+            this.shadeForm.Location = this._mainFrom.Location;
+            this.shadeForm.ShowIcon = false;
+            this.shadeForm.ShowInTaskbar = false;
+            this.shadeForm.FormClosing += this.CloseA;
+            this.shadeForm.Show(this._mainFrom);
+            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.OpacityUp));
+            thread.Start();
+            ChangePassword form = new ChangePassword();
+            form.ShowInTaskbar = false;
+            form.ShowDialog(this.shadeForm);
+            this.shadeForm.Close();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Socket.DataPackRecive
+{
+  public  class CustomerServiceQQ
+   {
+        public string title;
+        public string qq;
+        public string Qgroup;
+        public string url;
+    }
+}

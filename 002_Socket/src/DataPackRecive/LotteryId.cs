@@ -1,0 +1,10 @@
+namespace Socket.DataPackRecive
+{
+    public class LotteryId
+    {
+
+        public string Lottery_id;
+        public string Lottery_name;
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Socket.DataPackRecive
+{
+    class PlanUpdatePush
+    {
+        public string lid;
+        public string plandate;
+    }
+}

@@ -1,0 +1,9 @@
+namespace Socket.DataPackRecive
+{
+    public class Softad
+    {
+        public string imgpath;
+        public string img_wz;
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Socket.DataPackRecive
+{
+    public class lotteryAndPlannerData
+    {
+        public string lotteryId;
+        public PlannerAndPlan lotteryData;
+    }
+}

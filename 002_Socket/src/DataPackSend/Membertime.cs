@@ -1,0 +1,7 @@
+namespace Socket.DataPackSend
+{
+    class Membertime
+    {
+        public string username;
+    }
+}
