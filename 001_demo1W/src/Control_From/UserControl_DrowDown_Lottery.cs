@@ -144,7 +144,7 @@ namespace demo1W.Control_From
         /// Reused until disposed; a new instance is built only if this is null or disposed.
         /// </summary>
         private static UserControl_DrowDown_lottery201 thisControl;
-        List<LishiwangLib.LotteryId> _lotteryDatas;
+        List<LotteryId> _lotteryDatas;
         Dictionary<string, Button> buttons = new Dictionary<string, Button>();
         Button checkButton = new Button();
         Image pic = Properties.Resources.bt_plan;
@@ -152,7 +152,7 @@ namespace demo1W.Control_From
         Image picDown = Properties.Resources.bt_planDown;
         public event Action<string> eventLotteryCheck;
 
-        private UserControl_DrowDown_lottery201(List<LishiwangLib.LotteryId> lotteryDatas)
+        private UserControl_DrowDown_lottery201(List<LotteryId> lotteryDatas)
         {
             InitializeComponent();
             _lotteryDatas = lotteryDatas;
@@ -230,7 +230,7 @@ namespace demo1W.Control_From
         /// <summary>
         /// lotteryDatas is used only when a new instance is built; otherwise it is ignored.
         /// </summary>
-        public static UserControl_DrowDown_lottery201 GetControl(List<LishiwangLib.LotteryId> lotteryDatas)
+        public static UserControl_DrowDown_lottery201 GetControl(List<LotteryId> lotteryDatas)
         {
             if (thisControl == null || thisControl.IsDisposed)
             {

@@ -52,6 +52,8 @@ namespace demo1W.FromVersion
 
         private void HuangMaApi_EventLotteryIdLoadComPletion(List<LotteryId> obj)
         {
+            // Controls are made on the UI thread, not on the socket's.
+            if (InvokeRequired) { Invoke(new Action<List<LotteryId>>(HuangMaApi_EventLotteryIdLoadComPletion), obj); return; }
             // Constructing the drop-down also replaces the static popup that GetControl returns.
             var thisControl = new UserControl_DrowDown_Lottery(obj);
             thisControl.eventLotteryChange += DorwDown_eventLotteryChange;
