@@ -1,0 +1,89 @@
+using demo1W;
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// One plan server for all the program's tests, on the port of the tests' App.config, so that the
+    /// program's own Login form finds it. Its connections stay up, so no client of an earlier test logs in again.
+    /// </summary>
+    public class UiServer : IDisposable
+    {
+        internal readonly PlanServer.Server Server = new PlanServer.Server(int.Parse(ConfigurationManager.AppSettings["ServerPort"]), 4);
+
+        public UiServer() => Server.Start();
+
+        public void Dispose() => Server.Stop();
+    }
+
+    [CollectionDefinition("UI")]
+    public class UiCollection : ICollectionFixture<UiServer> { }
+
+    /// <summary>
+    /// Drives the program's forms on the test's thread, pumping their messages while it waits;
+    /// message boxes are read and closed.
+    /// </summary>
+    [Collection("UI")]
+    public abstract class UiTest : IDisposable
+    {
+        internal readonly PlanServer.Server Server;
+        internal readonly List<string> Shown = new List<string>();
+        readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        protected UiTest(UiServer ui)
+        {
+            Server = ui.Server;
+            closer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                form.Close();
+            Pump(() => Application.OpenForms.Count == 0);
+            MainForm.planData.Dis();
+            closer.Dispose();
+        }
+
+        internal static void Pump(Func<bool> until, int seconds = 15)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (!until())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        /// <summary>Logs in through the Login form; returns the window it opens once its games, planners, plans and draw are in.</summary>
+        internal MainForm LogIn(string user = "demo", string password = "123456")
+        {
+            MainForm.mainForm = null;
+            var login = new demo1W.Login();
+            login.Show();
+            Find<TextBox>(login, "tbUserName").Text = user;
+            Find<TextBox>(login, "tbPassWord").Text = password;
+            Find<Button>(login, "btLogin").PerformClick();
+            Pump(() => MainForm.mainForm != null && Find<Control>(MainForm.mainForm, "panelPlan").Controls.Count > 0
+                && Find<ListView>(MainForm.mainForm, "listView1").Items.Count > 0);
+            return MainForm.mainForm;
+        }
+    }
+}
