@@ -1,5 +1,4 @@
 using demo1W;
-using demo1W.Control_From;
 using demo1W.FromVersion;
 using Socket.DataPackRecive;
 using Socket.MsgHandler;
@@ -52,21 +51,6 @@ namespace Tests
             form = new Form11201();
             Assert.Equal("德国pk10", Find<Label>(form, "lbLotteryName").Text);
             Assert.Equal("107", UserConfig.LotteryId);
-            Assert.Equal("107", demo1W.Login.SollaLioApi.lotteryId);
-        }
-
-        [Fact]
-        public void GameChosenInOneRun_IsTheOneTheNextRunStartsWith()
-        {
-            UserConfig.LotteryId = "102";
-            var form = LogIn();
-            var games = (UserControl_DrowDown_Lottery)((ToolStripControlHost)UserControl_DrowDown_Lottery.GetControl().Items[0]).Control;
-            games.CheckLottery("107");
-            form.Close();
-            Pump(() => Application.OpenForms.Count == 0);
-
-            form = LogIn();
-            Assert.Equal("德国pk10", Find<Label>(form, "lbLotteryName").Text);
             Assert.Equal("107", demo1W.Login.SollaLioApi.lotteryId);
         }
     }

@@ -1,8 +1,11 @@
 using demo1W;
+using Socket.DataPackRecive;
+using Socket.MsgHandler;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -71,6 +74,61 @@ namespace Tests
         }
 
         internal static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        internal static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        internal static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        /// <summary>Presses and releases the left button on the control, as the user's click does.</summary>
+        internal static void Click(Control control)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Raise(control, "OnMouseDown", e);
+            Raise(control, "OnClick", EventArgs.Empty);
+            Raise(control, "OnMouseUp", e);
+        }
+
+        /// <summary>A shown control that is no form's child, such as a popup's content (Mono keeps every window in Hwnd.windows).</summary>
+        internal static T FindShown<T>() where T : Control
+        {
+            var windows = (System.Collections.Hashtable)typeof(Control).Assembly.GetType("System.Windows.Forms.Hwnd").GetField("windows", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (windows)
+                return windows.Keys.Cast<IntPtr>().Select(Control.FromHandle).OfType<T>().Single(c => c.Visible);
+        }
+
+        /// <summary>Acts on the dialog of type T once it is shown (the call that shows it waits till it closes).</summary>
+        internal static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                act(dialog);
+            };
+            timer.Start();
+        }
+
+        SollaLioMsgHandler planClient;
+
+        /// <summary>The plan text the server gives now for one plan of the game that the program shows.</summary>
+        internal string Fetch(string planner, string plan, string phasecount)
+        {
+            planClient = planClient ?? new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox());
+            planClient.lotteryId = demo1W.Login.SollaLioApi.lotteryId;
+            var got = ServerTest.Waiter<List<PlanResult>>();
+            Action<List<PlanResult>> handler = r => got.TrySetResult(r);
+            planClient.EventAllPlanResultLoadComPletion += handler;
+            planClient.RemoveCheckPlanAll();
+            planClient.PlanName.Add(plan);
+            planClient.GetPlanResult(phasecount, planner);
+            string text = ServerTest.Await(got.Task).Single().plan;
+            planClient.EventAllPlanResultLoadComPletion -= handler;
+            return text;
+        }
 
         /// <summary>Logs in through the Login form; returns the window it opens once its games, planners, plans and draw are in.</summary>
         internal MainForm LogIn(string user = "demo", string password = "123456")

@@ -21,7 +21,7 @@ namespace demo1W
 
         private void SollaLioApi_eventChangePassWord(bool ok)
         {
-            BeginInvoke(new Action(Close));
+            BeginInvoke(new Action(() => DialogResult = DialogResult.OK));
         }
 
         private void ChangePassword_FormClosed(object sender, FormClosedEventArgs e)

@@ -229,6 +229,8 @@ namespace demo1W
             this.cboxMusic.TabStop = false;
             this.cboxMusic.Tag = false;
             this.cboxMusic.Click += new System.EventHandler(this.CboxMusic_Click);
+            this.cboxMusic.MouseEnter += new System.EventHandler(this.CboxMusic_MouseEnter);
+            this.cboxMusic.MouseLeave += new System.EventHandler(this.CboxMusic_MouseLeave);
             // 
             // lbName
             // 
@@ -381,6 +383,8 @@ namespace demo1W
             this.lbCopy.Size = new System.Drawing.Size(72, 23);
             this.lbCopy.TabIndex = 30;
             this.lbCopy.Text = "一键复制";
+            this.lbCopy.Click += new System.EventHandler(this.LbCopy_Click);
+            this.lbCopy.MouseLeave += new System.EventHandler(this.LbCopy_MouseLeave);
             // 
             // panelPlan
             // 

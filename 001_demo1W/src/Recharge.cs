@@ -21,7 +21,7 @@ namespace demo1W
 
         private void SollaLioApi_eventRechargeSuccess()
         {
-            BeginInvoke(new Action(Close));
+            BeginInvoke(new Action(() => DialogResult = DialogResult.OK));
         }
 
         private void Recharge_FormClosed(object sender, FormClosedEventArgs e)

@@ -1,0 +1,306 @@
+using demo1W;
+using demo1W.Control_From;
+using demo1W.Control_From._1W;
+using demo1W.FromVersion;
+using Socket.DataPackRecive;
+using Socket.MsgHandler;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Tools;
+using WindowsFormsControlLibrary控件库;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The main window's jobs, one test each, through the program's own forms and handlers.</summary>
+    public class UiJobTests : UiTest
+    {
+        public UiJobTests(UiServer ui) : base(ui) { }
+
+        static UserControl_PlanButton PlanButton(Control form, string panel, string text) =>
+            All(Find<Control>(form, panel)).OfType<UserControl_PlanButton>().Single(b => b.Text == text);
+
+        static IEnumerable<string> Balls(MainForm form) => form.allLable.Where(l => !l.IsDisposed).Select(l => l.Text);
+
+        /// <summary>Chooses one plan and waits for its text.</summary>
+        static TextBox ChoosePlan(MainForm form, string plan)
+        {
+            Click(PlanButton(form, "panelPlan", plan));
+            var box = Find<TextBox>(form, "tbPlanData");
+            Pump(() => box.Text.StartsWith(plan + "\r\n"));
+            return box;
+        }
+
+        [Fact]
+        public void Job01_LogIn_OpensTheEditionWindow_AWrongPasswordOpensNothing()
+        {
+            MainForm.mainForm = null;
+            var login = new demo1W.Login();
+            login.Show();
+            Find<TextBox>(login, "tbUserName").Text = "demo";
+            Find<TextBox>(login, "tbPassWord").Text = "wrong1";
+            Find<Button>(login, "btLogin").PerformClick();
+            Pump(() => Shown.Count > 0);
+            Assert.Equal("用户名或密码错误！", Shown.Single());
+            Assert.Null(MainForm.mainForm);
+            login.Close();
+
+            UserConfig.LotteryId = "108";
+            var form = LogIn();
+            Assert.IsType<Form11101>(form);
+            Assert.False(demo1W.Login.login.Visible);
+            Assert.Equal("彩神北京赛车PK10" + demo1W.Login.SollaLioApi.Version, Find<Label>(form, "lbTap").Text);
+            Assert.Equal("demo", Find<Label>(form, "lbName").Text);
+            Assert.Equal("意大利pk10", Find<Label>(form, "lbLotteryName").Text);
+            Pump(() => Find<Label>(form, "lbLeftUseTime").Text == demo1W.Login.SollaLioApi.StrReTime);
+        }
+
+        [Fact]
+        public void Job02_AnotherGame_ReloadsPlannersPlansDrawAndHistory_AndTheNextStartOpensWithIt()
+        {
+            UserConfig.LotteryId = "102";
+            var form = LogIn();
+            var plans = Find<Control>(form, "panelPlan").Controls[0];
+            Click(Find<Label>(form, "lbLotteryName"));
+            var popup = UserControl_DrowDown_Lottery.GetControl();
+            Assert.True(popup.Visible);
+            var games = ((ToolStripControlHost)popup.Items[0]).Control;
+            Click(games.Controls.Cast<Button>().Single(b => b.Text == "山东十一选五"));
+            Assert.False(popup.Visible);
+            Assert.Equal("山东十一选五", Find<Label>(form, "lbLotteryName").Text);
+            Assert.NotSame(plans, Find<Control>(form, "panelPlan").Controls[0]);
+            PlanButton(form, "panelPlan", "第五位");
+            Pump(() => Balls(form).Count() == 5 && Find<ListView>(form, "listView1").Items.Cast<ListViewItem>()
+                .All(i => i.SubItems[1].Text.Trim().Split(' ').Length == 5));
+
+            Click(Find<Label>(form, "lbLotteryName"));
+            Click(games.Controls.Cast<Button>().Single(b => b.Text == "德国pk10"));
+            form.Close();
+            Pump(() => Application.OpenForms.Count == 0);
+            form = LogIn();
+            Assert.Equal("德国pk10", Find<Label>(form, "lbLotteryName").Text);
+            Assert.Equal("107", demo1W.Login.SollaLioApi.lotteryId);
+        }
+
+        [Fact]
+        public void Job03_NewestDraw_PeriodBallsCountdownAndHistory()
+        {
+            var form = LogIn();
+            var history = Find<ListView>(form, "listView1");
+            Pump(() => MainForm.planNo != null
+                && Find<Label>(form, "lbStage").Text == "当前期号：" + MainForm.planNo.Substring(MainForm.planNo.Length - 3)
+                && Balls(form).SequenceEqual(MainForm.planNum.Split(','))
+                && history.Items[0].Text == MainForm.planNo);
+            Assert.All(history.Items.Cast<ListViewItem>(), i => Assert.Matches(@"^(\d\d ){10}$", i.SubItems[1].Text));
+            Pump(() => Find<Label>(form, "lbLeftTime").Text != "00:00");
+            Assert.Matches(@"^\d\d:\d\d$", Find<Label>(form, "lbLeftTime").Text);
+        }
+
+        [Fact]
+        public void Job04_ChoosingAPlanner_AsksAgainForTheChosenPlansUnderIt()
+        {
+            var form = LogIn();
+            var box = ChoosePlan(form, "冠军");
+            Click(PlanButton(form, "panelPlanner", "神算子"));
+            Assert.Equal("神算子", form.Planner);
+            Pump(() => box.Text == "冠军\r\n" + Fetch("神算子", "冠军", "   3") + "\r\n");
+        }
+
+        [Fact]
+        public void Job05_APlanShowsItsTextUntilChosenAgain_TheTipOnlyWhileEmpty()
+        {
+            var form = LogIn();
+            var tip = Find<Label>(form, "lbTip");
+            Assert.True(tip.Visible);
+            var box = ChoosePlan(form, "亚军");
+            Assert.False(tip.Visible);
+            Click(PlanButton(form, "panelPlan", "亚军"));
+            Pump(() => box.Text == "");
+            Assert.True(tip.Visible);
+        }
+
+        [Fact]
+        public void Job06_ThePeriodSetting_AsksAgainWithTheCountChosen()
+        {
+            var form = LogIn();
+            var box = ChoosePlan(form, "冠军");
+            Click(Find<Button>(form, "BtNo"));
+            var periods = FindShown<UserControl_DrowDown_No>();
+            Click(periods.Controls.Cast<Button>().Single(b => b.Text == "5"));
+            Assert.False(periods.Visible);
+            Assert.Equal("   5", Find<Button>(form, "BtNo").Text);
+            Pump(() => box.Text == "冠军\r\n" + Fetch(form.Planner, "冠军", "   5") + "\r\n");
+        }
+
+        [Fact]
+        public void Job07_ANewDraw_RefreshesBallsPeriodHistoryAndPlans_WithTheTipSound()
+        {
+            var form = LogIn();
+            var box = ChoosePlan(form, "冠军");
+            Click(Find<PictureBox>(form, "cboxMusic"));
+            string drawn = MainForm.planNo;
+            Pump(() => MainForm.planNo != drawn);
+            Pump(() => Find<Label>(form, "lbStage").Text.EndsWith(MainForm.planNo.Substring(MainForm.planNo.Length - 3))
+                && Balls(form).SequenceEqual(MainForm.planNum.Split(','))
+                && Find<ListView>(form, "listView1").Items[0].Text == MainForm.planNo
+                && box.Text == "冠军\r\n" + Fetch(form.Planner, "冠军", "   3") + "\r\n");
+            Assert.Empty(Shown);
+        }
+
+        [Fact]
+        public void Job08_RechargeByCode_AndTheBuyCodeLinks()
+        {
+            var form = LogIn();
+            var code = Find<Water_Mark_TextBox>(form, "TextBoxRecharge");
+            var recharge = Find<Button>(form, "btRecharge");
+            code.Text = "   ";
+            Click(recharge);
+            code.Text = "WRONG";
+            Click(recharge);
+            Pump(() => Shown.Count > 0);
+            Assert.Equal(new[] { "充值码无效！" }, Shown);
+
+            Server.AddRechargeCode("UI-30", 30);
+            code.Text = "UI-30";
+            Click(recharge);
+            Pump(() => Shown.Count > 1 && Find<Label>(form, "lbLeftUseTime").Text.StartsWith("29天"), 20);
+            Assert.Equal("充值成功！", Shown[1]);
+
+            Pump(() => form.Controls.OfType<Button>().Count(b => b.Tag is string) == 3);
+            Assert.Equal(new[] { "购买天卡", "购买周卡", "购买月卡" }, form.Controls.OfType<Button>().Where(b => b.Tag is string).Select(b => b.Text));
+        }
+
+        [Fact]
+        public void Job09_ChangePassword_TheNextLogInNeedsTheNewOne()
+        {
+            var api = new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox());
+            var registered = ServerTest.Waiter<bool>();
+            api.eventRegister += ok => registered.TrySetResult(ok);
+            api.register("pwduser", "abcdef", "abcdef", "123456", "");
+            ServerTest.Await(registered.Task);
+
+            var form = LogIn("pwduser", "abcdef");
+            WhenShown<ChangePassword>(dialog =>
+            {
+                Find<TextBox>(dialog, "tbOldPassWord").Text = "abcdef";
+                Find<TextBox>(dialog, "tbNewPassWord").Text = "fedcba";
+                Find<TextBox>(dialog, "tbRePassWord").Text = "fedcba";
+                Find<Button>(dialog, "btOk").PerformClick();
+            });
+            Click(Find<Button>(form, "btChangePassWord"));
+            Pump(() => Shown.Contains("修改密码成功！"));
+            form.Close();
+            Pump(() => Application.OpenForms.Count == 0);
+
+            var login = new demo1W.Login();
+            login.Show();
+            Find<TextBox>(login, "tbUserName").Text = "pwduser";
+            Find<TextBox>(login, "tbPassWord").Text = "abcdef";
+            Find<Button>(login, "btLogin").PerformClick();
+            Pump(() => Shown.Contains("用户名或密码错误！"));
+            login.Close();
+            LogIn("pwduser", "fedcba");
+        }
+
+        [Fact]
+        public void Job10_Share_ShowsDrawAndPlans_ItsPushPutsTheNextDrawOnTheClipboard()
+        {
+            var form = LogIn();
+            var box = ChoosePlan(form, "冠军");
+            string shared = null;
+            WhenShown<ShareToQQ>(dialog =>
+            {
+                shared = Find<TextBox>(dialog, "tbShare").Text;
+                Find<CheckBox>(dialog, "cbPush").Checked = true;
+                dialog.Close();
+            });
+            Click(Find<Label>(form, "lbShare"));
+            Assert.StartsWith("第" + MainForm.planNo + "期 开奖号码：" + MainForm.planNum, shared);
+            Assert.EndsWith(box.Text, shared);
+            Assert.True(Find<Label>(form, "lbPushing").Visible);
+
+            string drawn = MainForm.planNo;
+            Clipboard.SetText("-");
+            Pump(() => MainForm.planNo != drawn && Clipboard.GetText().StartsWith("第" + MainForm.planNo + "期"));
+        }
+
+        [Fact]
+        public void Job11_CustomerServiceQQ_TheReadMe()
+        {
+            var form = LogIn();
+            var group = Find<LinkLabel>(form, "llabQGroup");
+            Pump(() => group.Text == "QQ群：20000");
+            Assert.Equal("客服QQ：10000", Find<Label>(form, "LbQQ").Text);
+            Assert.Equal("http://localhost/group", group.Links[0].LinkData);
+            Click(Find<Button>(form, "btReadMePushGroup"));
+            Assert.Equal(UserConfig.ServerConfigs.Single(c => c.key == "GroupSendReadMe").value, Shown.Single());
+        }
+
+        [Fact]
+        public void Job12_Copy_AllByTheLabel_TheContextMenu_CtrlA()
+        {
+            var form = LogIn();
+            var box = ChoosePlan(form, "冠军");
+            var copyLabel = Find<Label>(form, "lbCopy");
+            Click(copyLabel);
+            Assert.Equal(box.Text, Clipboard.GetText());
+            Assert.Equal("复制完成！", copyLabel.Text);
+            Raise(copyLabel, "OnMouseLeave", EventArgs.Empty);
+            Assert.Equal("一键复制", copyLabel.Text);
+
+            box.Select(0, 2);
+            box.ContextMenuStrip.Items["copy"].PerformClick();
+            Assert.Equal("冠军", Clipboard.GetText());
+            box.Select(0, 0);
+            box.ContextMenuStrip.Items["selectAll"].PerformClick();
+            Assert.Equal(box.Text, box.SelectedText);
+            box.Select(0, 0);
+            Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
+            Assert.Equal(box.Text, box.SelectedText);
+        }
+
+        [Fact]
+        public void Job13_TheSameAccountElsewhereClosesTheWindow_ClosingItClosesTheLoginForm()
+        {
+            var form = LogIn();
+            var login = demo1W.Login.login;
+            new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox()).Login("demo", "123456");
+            Pump(() => form.IsDisposed && login.IsDisposed && Shown.Contains("检测到重复登录，自动退出！"));
+
+            form = LogIn();
+            login = demo1W.Login.login;
+            Click(Find<Button>(form, "btClose"));
+            Assert.True(form.IsDisposed && login.IsDisposed);
+        }
+
+        [Fact]
+        public void Job14_UserDropDownOpensRechargeAndChangePassword_Lottery201TellsEachChange()
+        {
+            var form = LogIn();
+            var user = (Control)typeof(MainForm).GetField("usercontrol_user", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Form over = null;
+            WhenShown<Recharge>(dialog => { over = dialog.Owner.Owner; dialog.Close(); });
+            Click(Find<Button>(user, "btRechanrge"));
+            Assert.Same(form, over);
+            over = null;
+            WhenShown<ChangePassword>(dialog => { over = dialog.Owner.Owner; dialog.Close(); });
+            Click(Find<Button>(user, "button2"));
+            Assert.Same(form, over);
+
+            var games = UserControl_DrowDown_lottery201.GetControl(new List<LotteryId>
+            {
+                new LotteryId { Lottery_id = "102", Lottery_name = "北京pk10" },
+                new LotteryId { Lottery_id = "107", Lottery_name = "德国pk10" }
+            });
+            var checks = new List<string>();
+            games.eventLotteryCheck += checks.Add;
+            games.CheckLottery("102");
+            games.CheckLottery("102");
+            games.CheckLottery("107");
+            Assert.Equal(new[] { "102", "107" }, checks);
+        }
+    }
+}
