@@ -37,8 +37,8 @@ namespace Tests
 
         public void Dispose() => Server.Stop();
 
-        internal SollaLioMsgHandler Connect(string softId = "11101", MsgBox box = null) =>
-            new SollaLioMsgHandler("127.0.0.1", Server.Port, softId, box ?? Box);
+        internal SollaLioMsgHandler Connect(string softId = "11101") =>
+            new SollaLioMsgHandler("127.0.0.1", Server.Port, softId, Box);
 
         internal SollaLioMsgHandler Login(string softId = "11101", string user = "demo", string password = "123456")
         {
