@@ -263,12 +263,31 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_TheSameAccountElsewhereClosesTheWindow_ClosingItClosesTheLoginForm()
+        public void Job13_TheSameAccountElsewhereShowsItsMessageAndEndsTheProgram_ClosingTheWindowClosesTheLoginForm()
         {
-            var form = LogIn();
-            var login = demo1W.Login.login;
-            new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox()).Login("demo", "123456");
-            Pump(() => form.IsDisposed && login.IsDisposed && Shown.Contains("检测到重复登录，自动退出！"));
+            // As Program.Main runs it: the Login form under Application.Run, its own log-in opens the main window.
+            MainForm.mainForm = null;
+            var login = new demo1W.Login();
+            Find<TextBox>(login, "tbUserName").Text = "demo";
+            Find<TextBox>(login, "tbPassWord").Text = "123456";
+            login.Shown += (s, e) => Find<Button>(login, "btLogin").PerformClick();
+            MainForm form = null;
+            var end = DateTime.Now.AddSeconds(20);
+            var step = new Timer { Interval = 50 };
+            step.Tick += (s, e) =>
+            {
+                if (DateTime.Now > end) throw new TimeoutException("Application.Run did not return"); // out of Mono's loop, which runs timers directly
+                if (form == null && MainForm.mainForm != null && Find<ListView>(MainForm.mainForm, "listView1").Items.Count > 0)
+                {
+                    form = MainForm.mainForm;
+                    new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox()).Login("demo", "123456");
+                }
+            };
+            step.Start();
+            Application.Run(login);
+            step.Dispose();
+            Assert.Contains("检测到重复登录，自动退出！", Shown);
+            Assert.True(form.IsDisposed && login.IsDisposed);
 
             form = LogIn();
             login = demo1W.Login.login;

@@ -761,12 +761,12 @@ namespace demo1W
 
         protected void userDueHandle()
         {
-            // Queued onto the UI thread. The main form closes, the message is shown, and then the
-            // login form closes.
+            // Queued onto the UI thread. The message is shown over the main form, and then the
+            // main form and the login form close.
             this.BeginInvoke(new Action(() =>
             {
-                Close();
                 MessageBox.Show("检测到重复登录，自动退出！");
+                Close();
                 Login.login.Close();
             }));
         }
