@@ -138,14 +138,14 @@ namespace Tests
             var games = Waiter<List<LotteryId>>();
             api.EventLotteryIdLoadComPletion += g => games.TrySetResult(g);
             api.GetLotteryId();
-            Assert.Contains(Await(games.Task), g => g.Lottery_id == "102" && g.Lottery_name == "北京pk10");
+            Assert.Equal(new[] { "北京pk10", "德国pk10", "意大利pk10" }, Await(games.Task).Select(g => g.Lottery_name));
             Assert.Same(games.Task.Result, api.LotteryAndId);
 
             var planners201 = Waiter<List<lotteryAndPlannerData>>();
             api.EventPlannerLoadComPletion201 += p => planners201.TrySetResult(p);
             api.GetPlanner();
             var all = Await(planners201.Task);
-            Assert.Equal(games.Task.Result.Select(g => g.Lottery_id), all.Select(p => p.lotteryId));
+            Assert.All(games.Task.Result, g => Assert.Contains(all, p => p.lotteryId == g.Lottery_id));
             Assert.NotEmpty(all[0].lotteryData.planname[0].content);
 
             var api104 = Login("104");

@@ -130,6 +130,20 @@ namespace Tests
             return text;
         }
 
+        /// <summary>The draws the server gives now for a game, newest first, as "num n,n,…".</summary>
+        internal List<string> Draws(string lotteryId)
+        {
+            planClient = planClient ?? new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox());
+            planClient.lotteryId = lotteryId;
+            var got = ServerTest.Waiter<List<historyPlay>>();
+            Action<List<historyPlay>> handler = h => got.TrySetResult(h);
+            planClient.EventHistoryPlanLoadCompletion += handler;
+            planClient.HistoryPlay();
+            var draws = ServerTest.Await(got.Task).Select(h => h.num + " " + h.number).ToList();
+            planClient.EventHistoryPlanLoadCompletion -= handler;
+            return draws;
+        }
+
         /// <summary>Logs in through the Login form; returns the window it opens once its games, planners, plans and draw are in.</summary>
         internal MainForm LogIn(string user = "demo", string password = "123456")
         {

@@ -59,22 +59,29 @@ namespace Tests
         }
 
         [Fact]
-        public void Job02_AnotherGame_ReloadsPlannersPlansDrawAndHistory_AndTheNextStartOpensWithIt()
+        public void Job02_AnotherGameOfTheEdition_ReloadsPlannersPlansDrawAndHistory_AndTheNextStartOpensWithIt()
         {
             UserConfig.LotteryId = "102";
             var form = LogIn();
+            var planners = Find<Control>(form, "panelPlanner").Controls[0];
             var plans = Find<Control>(form, "panelPlan").Controls[0];
             Click(Find<Label>(form, "lbLotteryName"));
             var popup = UserControl_DrowDown_Lottery.GetControl();
             Assert.True(popup.Visible);
             var games = ((ToolStripControlHost)popup.Items[0]).Control;
-            Click(games.Controls.Cast<Button>().Single(b => b.Text == "山东十一选五"));
+            Assert.Equal(new[] { "北京pk10", "德国pk10", "意大利pk10" }, games.Controls.Cast<Button>().Select(b => b.Text));
+            Click(games.Controls.Cast<Button>().Single(b => b.Text == "意大利pk10"));
             Assert.False(popup.Visible);
-            Assert.Equal("山东十一选五", Find<Label>(form, "lbLotteryName").Text);
+            Assert.Equal("意大利pk10", Find<Label>(form, "lbLotteryName").Text);
+            Assert.NotSame(planners, Find<Control>(form, "panelPlanner").Controls[0]);
             Assert.NotSame(plans, Find<Control>(form, "panelPlan").Controls[0]);
-            PlanButton(form, "panelPlan", "第五位");
-            Pump(() => Balls(form).Count() == 5 && Find<ListView>(form, "listView1").Items.Cast<ListViewItem>()
-                .All(i => i.SubItems[1].Text.Trim().Split(' ').Length == 5));
+            var history = Find<ListView>(form, "listView1");
+            Pump(() =>
+            {
+                var draws = Draws("108");
+                return MainForm.planNo + " " + MainForm.planNum == draws[0] && Balls(form).SequenceEqual(MainForm.planNum.Split(','))
+                    && history.Items.Cast<ListViewItem>().Select(i => i.Text + " " + string.Join(",", i.SubItems[1].Text.Trim().Split(' ').Select(int.Parse))).SequenceEqual(draws);
+            });
 
             Click(Find<Label>(form, "lbLotteryName"));
             Click(games.Controls.Cast<Button>().Single(b => b.Text == "德国pk10"));

@@ -39,6 +39,7 @@ namespace PlanServer
         {
             public TcpClient client;
             public string username;
+            public string softId;
             public string lotteryId;
         }
 
@@ -202,6 +203,7 @@ namespace PlanServer
                             Send(old, "quitLogin");
                         }
                         c.username = acct.username;
+                        c.softId = (string)a["softId"];
                         return Reply(order, new { acct.username, code = "0", acct.over_time, now_time = DateTime.Now });
                     }
                 case "reg":
@@ -255,7 +257,12 @@ namespace PlanServer
                 case "customerServiceQQ":
                     return order + " " + _data[order].ToString(Formatting.None);
                 case "getLotteryId":
-                    return Reply(order, _lotteries.Select(l => new { l.Lottery_id, l.Lottery_name }));
+                    {
+                        // the games the data file lists for the soft id this connection logged in with, else every game
+                        var ids = _data["editions"][c.softId ?? ""]?.ToObject<List<string>>();
+                        var games = ids == null ? _lotteries : ids.Select(Find);
+                        return Reply(order, games.Select(l => new { l.Lottery_id, l.Lottery_name }));
+                    }
                 case "getPlanner":
                     return Reply(order, new { _lotteries[0].planer, _lotteries[0].planname });
                 case "newGetPlanner":
