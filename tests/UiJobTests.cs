@@ -114,6 +114,12 @@ namespace Tests
             Click(PlanButton(form, "panelPlanner", "神算子"));
             Assert.Equal("神算子", form.Planner);
             Pump(() => box.Text == "冠军\r\n" + Fetch("神算子", "冠军", "   3") + "\r\n");
+
+            // Chosen from code, as the program chooses the first planner: the previous one is unchecked and the plans follow.
+            var planners = (UserControl_MainFrom_planner_1W)Find<Control>(form, "panelPlanner").Controls[0];
+            planners.CheckPlanner("老司机");
+            Assert.Equal(new[] { "老司机" }, All(planners).OfType<UserControl_PlanButton>().Where(b => b.isCheck).Select(b => b.Text));
+            Pump(() => box.Text == "冠军\r\n" + Fetch("老司机", "冠军", "   3") + "\r\n");
         }
 
         [Fact]

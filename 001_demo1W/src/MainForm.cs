@@ -94,7 +94,8 @@ namespace demo1W
             // Divides the font size by the screen scaling factor so the fixed pixel layout still
             // fits when Windows scales text. For example, a 9 pt font at 120 DPI becomes 9 * 96 /
             // 120 = 7.2 pt.
-            Font = new Font(Font.Name, Font.Size * 96.0f / CreateGraphics().DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
+            using (var g = CreateGraphics())
+                Font = new Font(Font.Name, Font.Size * 96.0f / g.DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
 
             Tools.SetControlFontForDpi.SetFont(ref lbTap);
             cboxMusic.BackgroundImage = NoTip;
@@ -488,7 +489,7 @@ namespace demo1W
         private void lbJiHua_Paint(object sender, PaintEventArgs e)
         {
             Label label = sender as Label;
-            Pen p = new Pen(Color.White, 1);
+            Pen p = Pens.White;
             e.Graphics.DrawLine(p, 0, 0, 0, label.Height - 2);
             e.Graphics.DrawLine(p, 0, 0, label.Width - 2, 0);
 
@@ -615,7 +616,7 @@ namespace demo1W
         private void btChangePassWord_MouseUp(object sender, MouseEventArgs e)
         {
             Button bt = (Button)sender;
-            bt.BackgroundImage = Properties.Resources.btDown;
+            bt.BackgroundImage = Properties.Resources.btEnter;
         }
 
         private void CboxMusic_MouseLeave(object sender, EventArgs e)
@@ -812,6 +813,7 @@ namespace demo1W
             // Disposing the previous balls removes them from the form before the new draw is
             // drawn.
             allLable.ForEach(i => i.Dispose());
+            allLable.Clear();
             int time = 0;
 
             // Balls are spaced 50 px apart when there are more than five numbers, otherwise 70 px.

@@ -12,7 +12,8 @@ namespace Login
     {
         public static void NewWindow<T>(Form owner) where T : Form, new()
         {
-            NewShadowWindow(new T(), owner);
+            using (var form = new T())
+                NewShadowWindow(form, owner);
         }
 
         public static void NewShadowWindow(Form form, Form owner)

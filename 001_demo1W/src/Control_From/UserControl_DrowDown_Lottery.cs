@@ -110,7 +110,7 @@ namespace demo1W.Control_From
                 button2.BackgroundImage = this.pic;
                 eventLotteryChange?.Invoke(button.Tag.ToString(), button.Text);
             }
-            thisControlPopup.Close();
+            ((Popup)Parent).Close();
         }
         public static Popup GetControl()
         {
@@ -287,6 +287,7 @@ namespace demo1W.Control_From
             // triggers the fade-out in CloseA.
             form.ShowDialog(this.shadeForm);
             this.shadeForm.Close();
+            form.Dispose();
         }
 
         private void OpacityUp()
@@ -333,6 +334,7 @@ namespace demo1W.Control_From
             form.ShowInTaskbar = false;
             form.ShowDialog(this.shadeForm);
             this.shadeForm.Close();
+            form.Dispose();
         }
     }
 }

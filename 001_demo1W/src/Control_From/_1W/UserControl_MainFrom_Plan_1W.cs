@@ -21,7 +21,8 @@ namespace demo1W.Control_From._1W
         public UserControl_MainFrom_Plan_1W(List<Plan> plans)
         {
             InitializeComponent();
-            Font = new Font(Font.Name,Font.Size * 96F/CreateGraphics().DpiX) ;
+            using (var g = CreateGraphics())
+                Font = new Font(Font.Name,Font.Size * 96F/g.DpiX) ;
             DoubleBuffered = true;
             this.plans = plans;
             eventUserControlLoadEnd += UserControl_MainFrom_Plan_1W_eventUserControlLoadEnd;

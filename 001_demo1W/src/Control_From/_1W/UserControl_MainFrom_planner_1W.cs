@@ -31,7 +31,8 @@ namespace demo1W.Control_From._1W
         {
             InitializeComponent();
             // Scales the font by 96/DpiX, so at 144 DPI a 9pt font becomes 6pt.
-            Font = new Font(Font.Name, Font.Size * 96F / CreateGraphics().DpiX,Font.Style,Font.Unit,Font.GdiCharSet,Font.GdiVerticalFont);
+            using (var g = CreateGraphics())
+                Font = new Font(Font.Name, Font.Size * 96F / g.DpiX,Font.Style,Font.Unit,Font.GdiCharSet,Font.GdiVerticalFont);
             DoubleBuffered = true;
             this.plannerAndPlan = plannerAndPlan;
             plannerList = plannerAndPlan.planer;
@@ -98,9 +99,10 @@ namespace demo1W.Control_From._1W
         /// <param name="planner">玩法</param>
         public void CheckPlanner(string planner)
         {
-            // No mouse press comes before this call, so the button's current isCheck decides the
-            // branch in Lb_Click.
+            // No mouse press comes before this call, so the button is checked here as a press
+            // would, and Lb_Click unchecks the previous choice and announces this one.
             var temp = allPlanner.Find(o => o.Text == planner);
+            temp.OnCheck();
             Lb_Click(temp, null);
         }
     }
