@@ -243,9 +243,17 @@ namespace Tests
         }
 
         [Fact]
-        public void Heartbeat_LogsInAgainAfterServerRestart()
+        public void Heartbeat_LogsInAgainAfterServerRestart_NotOnceLoggedOut()
         {
+            var gone = Login();
+            var due = Waiter<bool>();
+            gone.evnetUserDueHandle += () => due.TrySetResult(true);
             var api = Login();
+            Await(due.Task);
+            bool goneRedrawn = false;
+            gone.EventNewLotteryLoadComPletion += d => goneRedrawn = true;
+            // Both heartbeats answered, so both notice the restart in the same round, the logged-out one first.
+            Assert.True(SpinWait.SpinUntil(() => api.HeartBeatRetrun && gone.HeartBeatRetrun, 5000));
             int port = Server.Port;
             Server.Stop();
             Server = new PlanServer.Server(port, 3600);
@@ -255,6 +263,8 @@ namespace Tests
             var redrawn = Waiter<bool>();
             api.EventNewLotteryLoadComPletion += d => redrawn.TrySetResult(true);
             Await(redrawn.Task, 40);
+            Thread.Sleep(500);
+            Assert.False(goneRedrawn);
             api.ChangePasswork("123456", "654321", "654321");
             Assert.True(Await(changed.Task));
         }

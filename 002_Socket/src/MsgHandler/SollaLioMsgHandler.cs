@@ -138,6 +138,7 @@ namespace Socket.MsgHandler
         {
             _server.newPlay(lotteryId);
             _server.historyPlay(lotteryId);
+            timer?.Dispose();
             timer = new Timer();
             timer.Elapsed += Timer_Elapsed;
             timer.Interval = 1000;

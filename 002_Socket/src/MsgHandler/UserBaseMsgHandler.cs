@@ -227,10 +227,14 @@ namespace Socket.MsgHandler
                 _ExpiryTime = DateTime.Parse(login.over_time);
                 _NowServerTime = DateTime.Parse(login.now_time);
                 _ServerTimeAndLocalTimeDifference = DateTime.Now - _NowServerTime + TimeSpan.Parse("00:00:05");
-                threadHead = new Thread(() => Head());
-                threadHead.IsBackground = true;
-                threadHead.Name = "心跳线程";
-                threadHead.Start();
+                // 重连时旧的心跳线程登录后就结束, 其它时候只留一个心跳线程
+                if (threadHead == null || !threadHead.IsAlive || _headReconnet)
+                {
+                    threadHead = new Thread(() => Head());
+                    threadHead.IsBackground = true;
+                    threadHead.Name = "心跳线程";
+                    threadHead.Start();
+                }
                 if (_headReconnet)
                 {
                     _headReconnet = false;
@@ -420,6 +424,10 @@ namespace Socket.MsgHandler
                 HeartBeatRetrun = false;
                 _server.Heartbeat();
                 Thread.Sleep(9000);
+                if (threadExit)
+                {
+                    return;
+                }
                 if (!HeartBeatRetrun)
                 {
                     _server.eventQuitLogin -= ExitLogin;
