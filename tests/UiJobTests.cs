@@ -319,7 +319,7 @@ namespace Tests
             Assert.Same(form, over);
             over = null;
             WhenShown<ChangePassword>(dialog => { over = dialog.Owner.Owner; dialog.Close(); });
-            Click(Find<Button>(user, "button2"));
+            Click(Find<Button>(user, "btChangePassWord"));
             Assert.Same(form, over);
 
             var games = UserControl_DrowDown_lottery201.GetControl(new List<LotteryId>

@@ -22,8 +22,8 @@ namespace demo1W.Control_From
         }
 
 		/// <summary>
-		/// The 140×73 size is only a design-time default. LoadWindwos resets the height to 37 ×
-		/// game count, and the width 140 matches field x.
+		/// The 140×73 size is only a design-time default. LoadButtons resets the height to 37 ×
+		/// game count, and the width 140 matches field buttonWidth.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -42,7 +42,7 @@ namespace demo1W.Control_From
     partial class UserControl_DrowDown_lottery201
     {
         /// <summary>
-        /// The designer height of 444 stays at runtime because LoadWindwos never resizes. It fits
+        /// The designer height of 444 stays at runtime because LoadButtons never resizes. It fits
         /// exactly 12 rows at 37 px.
         /// </summary>
         private System.ComponentModel.IContainer components = null;

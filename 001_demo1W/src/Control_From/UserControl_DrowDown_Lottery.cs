@@ -19,7 +19,7 @@ namespace demo1W.Control_From
         /// Static, so GetControl reaches only the popup of the most recently constructed drop-down.
         /// </summary>
         static Popup thisControlPopup;
-        int x = 140;
+        int buttonWidth = 140;
         List<LotteryId> _lotteryDatas;
         /// <summary>
         /// Starts as a detached placeholder, so the first click always differs from it and raises
@@ -39,23 +39,23 @@ namespace demo1W.Control_From
         {
             InitializeComponent();
             _lotteryDatas = lotteryDatas;
-            LoadWindwos();
+            LoadButtons();
             thisControlPopup = new Popup(this);
         }
 
-        private void LoadWindwos()
+        private void LoadButtons()
         {
-            int a = 0;
-            this.Size = new Size(x, 37 * _lotteryDatas.Count());
+            int row = 0;
+            this.Size = new Size(buttonWidth, 37 * _lotteryDatas.Count());
 
             foreach(var item in _lotteryDatas)
             {
-                a++;
+                row++;
                 Button button = new Button()
                 {
                     FlatStyle = FlatStyle.Flat,
-                    Size = new Size(x, 36),
-                    Location = new Point(point.X, point.Y + (a - 1) * 37),
+                    Size = new Size(buttonWidth, 36),
+                    Location = new Point(point.X, point.Y + (row - 1) * 37),
                     BackgroundImage = pic,
                     BackgroundImageLayout = ImageLayout.Stretch,
                     Font = new Font("微软雅黑", 12f),
@@ -102,12 +102,12 @@ namespace demo1W.Control_From
         {
         
             Button button = (Button)sender;
-            Button button2 = this.checkButton;
+            Button lastButton = this.checkButton;
             // Clicking the already selected game only closes the popup and raises no event.
-            if (button != button2)
+            if (button != lastButton)
             {
                 this.checkButton = button;
-                button2.BackgroundImage = this.pic;
+                lastButton.BackgroundImage = this.pic;
                 eventLotteryChange?.Invoke(button.Tag.ToString(), button.Text);
             }
             ((Popup)Parent).Close();
@@ -156,7 +156,7 @@ namespace demo1W.Control_From
         {
             InitializeComponent();
             _lotteryDatas = lotteryDatas;
-            LoadWindwos();
+            LoadButtons();
         }
 
         private void UserControl_DrowDown_lottery201_Load(object sender, EventArgs e)
@@ -164,17 +164,17 @@ namespace demo1W.Control_From
 
         }
 
-        private void LoadWindwos()
+        private void LoadButtons()
         {
-            int a = 0;
+            int row = 0;
             foreach (var item in _lotteryDatas)
             {
-                a++;
+                row++;
                 Button button = new Button()
                 {
                     FlatStyle = FlatStyle.Flat,
                     Size = new Size(156, 36),
-                    Location = new Point(point.X, point.Y + (a - 1) * 37),
+                    Location = new Point(point.X, point.Y + (row - 1) * 37),
                     BackgroundImage = pic,
                     BackgroundImageLayout = ImageLayout.Stretch,
                     Font = new Font("微软雅黑", 12f),
@@ -216,13 +216,13 @@ namespace demo1W.Control_From
         private void Bt_Click(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            Button button2 = this.checkButton;
+            Button lastButton = this.checkButton;
             this.checkButton = button;
             // Compares by Text, not reference, and checkButton is updated even when nothing
             // changes. Two buttons with the same name never raise the event between each other.
-            if (button2.Text != button.Text)
+            if (lastButton.Text != button.Text)
             {
-                button2.BackgroundImage = this.pic;
+                lastButton.BackgroundImage = this.pic;
                 eventLotteryCheck?.Invoke(button.Tag.ToString());
             }
         }
@@ -274,17 +274,16 @@ namespace demo1W.Control_From
             this.shadeForm.Location = this._mainFrom.Location;
             this.shadeForm.ShowIcon = false;
             this.shadeForm.ShowInTaskbar = false;
-            this.shadeForm.FormClosing += new FormClosingEventHandler(this.CloseA);
+            this.shadeForm.FormClosing += this.ShadeForm_FormClosing;
             this.shadeForm.Show(this._mainFrom);
             // Fade-in runs on a worker thread because ShowDialog below blocks this thread. Steps
             // of 0.2 every 20 ms stop at the first value ≥ 0.5, so the overlay ends near 0.6 after
             // about 60 ms.
-            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.OpacityUp));
-            thread.Start();
+            new System.Threading.Thread(this.OpacityUp).Start();
             Recharge form = new Recharge();
             form.ShowInTaskbar = false;
             // Owned by the overlay so the dialog stays above it. Closing the overlay afterwards
-            // triggers the fade-out in CloseA.
+            // triggers the fade-out in ShadeForm_FormClosing.
             form.ShowDialog(this.shadeForm);
             this.shadeForm.Close();
             form.Dispose();
@@ -303,7 +302,7 @@ namespace demo1W.Control_From
         /// Runs on the UI thread inside FormClosing, blocking for a few 20 ms steps before the
         /// overlay closes.
         /// </summary>
-        private void CloseA(object sender, FormClosingEventArgs e)
+        private void ShadeForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             while (this.shadeForm.Opacity > 0.0)
             {
@@ -315,7 +314,7 @@ namespace demo1W.Control_From
         /// <summary>
         /// Same overlay sequence as btRechanrge_Click, but hosting ChangePassword.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btChangePassWord_Click(object sender, EventArgs e)
         {
             this.shadeForm = new Form();
             this.shadeForm.Size = this._mainFrom.Size;
@@ -326,10 +325,9 @@ namespace demo1W.Control_From
             this.shadeForm.Location = this._mainFrom.Location;
             this.shadeForm.ShowIcon = false;
             this.shadeForm.ShowInTaskbar = false;
-            this.shadeForm.FormClosing += this.CloseA;
+            this.shadeForm.FormClosing += this.ShadeForm_FormClosing;
             this.shadeForm.Show(this._mainFrom);
-            System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(this.OpacityUp));
-            thread.Start();
+            new System.Threading.Thread(this.OpacityUp).Start();
             ChangePassword form = new ChangePassword();
             form.ShowInTaskbar = false;
             form.ShowDialog(this.shadeForm);

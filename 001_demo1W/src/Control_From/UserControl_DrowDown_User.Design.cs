@@ -11,11 +11,11 @@ namespace demo1W.Control_From
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
-		/// btRechanrge opens top-up and button2 opens password change. They sit at y = 8 and y =
-		/// 37, each 23 px tall, inside the 150×68 control.
+		/// btRechanrge opens top-up and btChangePassWord opens password change. They sit at y = 8
+		/// and y = 37, each 23 px tall, inside the 150×68 control.
 		/// </summary>
 		private Button btRechanrge;
-		private Button button2;
+		private Button btChangePassWord;
 
 		/// <summary>
 		/// 清理所有正在使用的资源。
@@ -39,7 +39,7 @@ namespace demo1W.Control_From
 		private void InitializeComponent()
 		{
             this.btRechanrge = new Button();
-            this.button2 = new Button();
+            this.btChangePassWord = new Button();
             base.SuspendLayout();
             this.btRechanrge.FlatAppearance.BorderSize = 0;
             this.btRechanrge.FlatStyle = FlatStyle.Flat;
@@ -51,20 +51,20 @@ namespace demo1W.Control_From
             this.btRechanrge.Text = "时间充值";
             this.btRechanrge.UseVisualStyleBackColor = true;
             this.btRechanrge.Click += new System.EventHandler(this.btRechanrge_Click);
-            this.button2.FlatAppearance.BorderSize = 0;
-            this.button2.FlatStyle = FlatStyle.Flat;
-            this.button2.Font = new System.Drawing.Font("微软雅黑", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
-            this.button2.Location = new System.Drawing.Point(0, 37);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(150, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "修改密码";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.btChangePassWord.FlatAppearance.BorderSize = 0;
+            this.btChangePassWord.FlatStyle = FlatStyle.Flat;
+            this.btChangePassWord.Font = new System.Drawing.Font("微软雅黑", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            this.btChangePassWord.Location = new System.Drawing.Point(0, 37);
+            this.btChangePassWord.Name = "btChangePassWord";
+            this.btChangePassWord.Size = new System.Drawing.Size(150, 23);
+            this.btChangePassWord.TabIndex = 1;
+            this.btChangePassWord.Text = "修改密码";
+            this.btChangePassWord.UseVisualStyleBackColor = true;
+            this.btChangePassWord.Click += new System.EventHandler(this.btChangePassWord_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            base.Controls.Add(this.button2);
+            base.Controls.Add(this.btChangePassWord);
             base.Controls.Add(this.btRechanrge);
             base.Name = "UserControl_DrowDown_User";
             base.Size = new System.Drawing.Size(150, 68);
