@@ -6,7 +6,7 @@ namespace demo1W
     interface IFormVersion   // 版本认证接口
     {
         void Show();
-        void SetLotteryNum(string[] point);
+        void SetLotteryNum(string[] numbers);
         string GetFromName();
     }
 

@@ -169,10 +169,9 @@ namespace demo1W
             // Buttons are placed 120 px apart along y = 693, starting at x = 30. For example, the
             // third button sits at x = 270. They are created on the calling thread and only added
             // to the form through Invoke.
-            obj.ToList().ForEach(p =>
+            obj.ForEach(p =>
             {
-                Button bt = new Button();
-                bt = new Button()
+                Button bt = new Button()
                 {
                     FlatStyle = FlatStyle.Flat,
                     BackColor = Color.Transparent,
@@ -206,23 +205,23 @@ namespace demo1W
         private void Bt_Click(object sender, EventArgs e)
         {
             Button bt = (Button)sender;
-            string str = bt.Tag.ToString();
+            string link = bt.Tag.ToString();
             // Only absolute http or https links are opened. The link is tried in the default
             // handler first, then in iexplore.exe. If both fail, it is copied to the clipboard.
-            if (!IsWebLink(str)) return;
+            if (!IsWebLink(link)) return;
             try
             {
-                Process.Start(str);
+                Process.Start(link);
             }
             catch
             {
                 try
                 {
-                    Process.Start("iexplore.exe", str);
+                    Process.Start("iexplore.exe", link);
                 }
                 catch
                 {
-                    Clipboard.SetDataObject(str);
+                    Clipboard.SetDataObject(link);
                     MessageBox.Show("打开异常！请手动使用浏览器打开，链接已复制到剪贴板！");
                 }
             }
@@ -275,16 +274,15 @@ namespace demo1W
         protected virtual void HuangMaApiOnEventSoftAdLoadComPlention(List<Softad> data)
         {
 
-            var softad = data;
             //推送广告自动打开
             BeginInvoke(new Action(() =>
             {
-                if (softad.Any())
+                if (data.Any())
                 {
                     try
                     {
                         // Only the first ad is shown. A null image path navigates to "".
-                        web1.Navigate(softad[0]?.imgpath ?? "");
+                        web1.Navigate(data[0]?.imgpath ?? "");
                     }
                     catch (Exception)
                     {
@@ -301,11 +299,11 @@ namespace demo1W
             {
                 // Only the last three characters of the draw number are shown. For example,
                 // "1234567" shows as "567". Numbers of three characters or fewer are shown whole.
-                string str1 = data.num.Count() > 3 ? data.num.Substring(data.num.Length - 3) : data.num;
-                lbStage.Text = "当前期号：" + str1;
+                string shortNum = data.num.Count() > 3 ? data.num.Substring(data.num.Length - 3) : data.num;
+                lbStage.Text = "当前期号：" + shortNum;
 
-                string[] point = data.number.Split(',');
-                SetLotteryNum(point);
+                string[] numbers = data.number.Split(',');
+                SetLotteryNum(numbers);
                 planNum = data.number;
                 planNo = data.num;
                 // lastplanNo starts as "", so the first draw received always counts as new. The
@@ -439,14 +437,14 @@ namespace demo1W
 
                 // Throws if the history list is empty. More than five numbers per draw gets the
                 // wide 235 px column, otherwise 160 px.
-                column2.Width = data.First().number.Split(',').Count() > 5 ? 235 : 160;
+                column2.Width = data.First().number.Split(',').Count() > 5 ? ListViewColumnWidth2 : 160;
 
                 int i = 1;
 
                 foreach (var item in data)
                 {
 
-                    ListViewItem ss = new ListViewItem
+                    ListViewItem row = new ListViewItem
                     {
                         Text = item.num,
                         Font = new Font("微软雅黑", 11),
@@ -454,34 +452,34 @@ namespace demo1W
                     };
                     // Rows 1, 3, 5 and so on get the light background. The sub-item copies it
                     // because UseItemStyleForSubItems is off.
-                    if (i % 2 == 1) ss.BackColor = Color.FromArgb(254, 253, 248);
+                    if (i % 2 == 1) row.BackColor = Color.FromArgb(254, 253, 248);
                     i++;
-                    ss.UseItemStyleForSubItems = false;
+                    row.UseItemStyleForSubItems = false;
 
                     // A 1×30 image list is used only to force each row to be 30 px tall.
-                    ImageList pp = new ImageList
+                    ImageList rowHeight = new ImageList
                     {
                         ImageSize = new Size(1, 30)
                     };
-                    listView1.SmallImageList = pp;
-                    string ss2 = null;
-                    string[] str = item.number.Split(',');
-                    foreach (var item1 in str)
+                    listView1.SmallImageList = rowHeight;
+                    string numberText = null;
+                    string[] numbers = item.number.Split(',');
+                    foreach (var number in numbers)
                     {
                         // Each number is padded to two digits. For example, "3,15,7" becomes "03
                         // 15 07 ".
-                        ss2 = ss2 + item1.ToString().PadLeft(2, '0') + " ";
+                        numberText = numberText + number.PadLeft(2, '0') + " ";
                     }
-                    ss.SubItems.AddRange(
+                    row.SubItems.AddRange(
                         new[]
                         {
                             new ListViewItem.ListViewSubItem
                             {
-                                Text = ss2, Font = new Font("微软雅黑", 11),
-                                ForeColor = Color.FromArgb(49, 66, 144), BackColor = ss.BackColor
+                                Text = numberText, Font = new Font("微软雅黑", 11),
+                                ForeColor = Color.FromArgb(49, 66, 144), BackColor = row.BackColor
                             }
                         });
-                    listView1.Items.AddRange(new[] { ss });
+                    listView1.Items.AddRange(new[] { row });
                 }
             }));
         }
@@ -808,26 +806,26 @@ namespace demo1W
         }
 
 
-        public virtual void SetLotteryNum(string[] point)
+        public virtual void SetLotteryNum(string[] numbers)
         {
             // Disposing the previous balls removes them from the form before the new draw is
             // drawn.
             allLable.ForEach(i => i.Dispose());
             allLable.Clear();
-            int time = 0;
+            int offset = 0;
 
             // Balls are spaced 50 px apart when there are more than five numbers, otherwise 70 px.
             // Each ball is 58 px wide, so at 50 px neighbours overlap by 8 px. For example, ten
             // numbers start at x = 267 and the last one sits at 267 + 9 * 50 = 717.
-            int pointTime = point.Count() > 5 ? 50 : 70;
+            int spacing = numbers.Count() > 5 ? 50 : 70;
 
 
-            foreach (var v in point)
+            foreach (var v in numbers)
             {
                 Label lb = new Label()
                 {
                     Size = new Size(58, 58),
-                    Location = new Point(NumPoint.X + time, NumPoint.Y),
+                    Location = new Point(NumPoint.X + offset, NumPoint.Y),
                     BackgroundImage = demo1W.Properties.Resources.RedPoint,
                     BackgroundImageLayout = ImageLayout.Stretch,
                     BackColor = Color.Transparent,
@@ -836,7 +834,7 @@ namespace demo1W
                     Font = new Font("微软雅黑", 17),
                     ForeColor = Color.White
                 };
-                time += pointTime;
+                offset += spacing;
                 Controls.Add(lb);
 
                 allLable.Add(lb);
@@ -875,11 +873,11 @@ namespace demo1W
             if (m_mouseUp) return;
             //点击的位置和鼠标相对活动窗体的位置保持不变
 
-            Point OffsetPoint = Control.MousePosition;
+            Point mousePosition = Control.MousePosition;
 
             // Keeps the offset fixed while dragging. With that offset, moving the cursor to
             // (300,200) puts the form at (250,180).
-            this.Location = new Point(OffsetPoint.X - m_offset.X, OffsetPoint.Y - m_offset.Y);
+            this.Location = new Point(mousePosition.X - m_offset.X, mousePosition.Y - m_offset.Y);
         }
         #endregion
 
@@ -918,7 +916,7 @@ namespace demo1W
                    && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps);
         }
 
-        private static void StarLink(string link)
+        private static void StartLink(string link)
         {
             if (!IsWebLink(link)) return;
             try
@@ -942,7 +940,7 @@ namespace demo1W
         private void llabQGroup_Click(object sender, EventArgs e)
         {
             LinkLabel link = sender as LinkLabel;
-            StarLink(link.Links[0].LinkData.ToString());
+            StartLink(link.Links[0].LinkData.ToString());
         }
 
         #endregion
