@@ -55,25 +55,24 @@ namespace demo1W.Control_From._1W
             userControlPlan.AutoScroll = true;
             userControlPlan.SetAutoScrollMargin(3, 10);
             userControlPlan.Tag = "userContrl_Plan";
-            foreach (var item in plans)
+            foreach (var plan in plans)
             {
-                foreach (var ite in item.content)
+                foreach (var planName in plan.content)
                 {
-                    var lab = new UserControl_PlanButton
+                    var planButton = new UserControl_PlanButton
                     {
-                        Text = ite,
+                        Text = planName,
                         Font = new Font("微软雅黑", 10f, FontStyle.Bold),
                         Size = size
                     };
-                    lab.Location = new Point(posx, posy);
-                    lab.TextAlign = ContentAlignment.MiddleCenter;
-                    lab.FlatStyle = FlatStyle.Flat;
-                    UserControl_PlanButton plans_el = lab;
-                    allPlan.Add(plans_el);
+                    planButton.Location = new Point(posx, posy);
+                    planButton.TextAlign = ContentAlignment.MiddleCenter;
+                    planButton.FlatStyle = FlatStyle.Flat;
+                    allPlan.Add(planButton);
                     posx += size.Width;
                     i++;
-                    plans_el.Click += CheckThePlan_Click;
-                    userControlPlan.Controls.Add(plans_el);
+                    planButton.Click += CheckThePlan_Click;
+                    userControlPlan.Controls.Add(planButton);
                     // Wraps after 5 buttons: 5 × 134 = 670 fits the 695-wide panel.
                     if (i == 5)
                     {
@@ -93,11 +92,11 @@ namespace demo1W.Control_From._1W
         private void CheckThePlan_Click(object sender, EventArgs e)
         {
             // 如果控件选中
-            var temp = sender as UserControl_PlanButton;
-            if (temp.isCheck == true) // 选中添加该控件到集合
-                checkPlanList.Add(temp);
+            var planButton = sender as UserControl_PlanButton;
+            if (planButton.isCheck == true) // 选中添加该控件到集合
+                checkPlanList.Add(planButton);
             else
-                checkPlanList.Remove(temp);
+                checkPlanList.Remove(planButton);
         }
         
     }

@@ -20,11 +20,11 @@ namespace demo1W.Control_From._1W
         
         private readonly Size size = new Size(134, 30);
         private readonly List<UserControl_PlanButton> allPlanner = new List<UserControl_PlanButton>();
-        private UserControl_PlanButton CheckPlan;//当前选中的彩种
+        private UserControl_PlanButton checkedPlanner;//当前选中的计划员
         /// <summary>
-        /// Requires a planner to have been chosen, since CheckPlan stays null until then.
+        /// Requires a planner to have been chosen, since checkedPlanner stays null until then.
         /// </summary>
-        public string CheckText { get { return CheckPlan.Text; } }
+        public string CheckText { get { return checkedPlanner.Text; } }
         
         //加载前菜单
         public UserControl_MainFrom_planner_1W(PlannerAndPlan plannerAndPlan)
@@ -51,16 +51,16 @@ namespace demo1W.Control_From._1W
             int i = 1;
             foreach (var item in plannerList)
             {
-                UserControl_PlanButton label = new UserControl_PlanButton
+                UserControl_PlanButton button = new UserControl_PlanButton
                 {
                     Location = new Point(posx, posy),
                     Font = new Font("微软雅黑", 10f, FontStyle.Bold),
                     Text = item,
                     Size = size,
                 };
-                label.Click += Lb_Click;
-                Controls.Add(label);
-                allPlanner.Add(label);
+                button.Click += Lb_Click;
+                Controls.Add(button);
+                allPlanner.Add(button);
                 posx += size.Width;
                 // i counts buttons in the current row; the 5th one wraps to the next row.
                 if (i >= 5)
@@ -76,20 +76,20 @@ namespace demo1W.Control_From._1W
         //当前选中的彩种发生改变时触发//点击彩种的时候相当于已经定下方案
         private void Lb_Click(object sender, EventArgs e)
         {
-            var temp = sender as UserControl_PlanButton;
+            var button = sender as UserControl_PlanButton;
             // Newly checked: uncheck the previous choice, so only one planner stays checked, then
             // announce it.
-            if (temp.isCheck == true)
+            if (button.isCheck == true)
             {
-                if (CheckPlan != null)
-                    CheckPlan.CancelCheck();
-                CheckPlan = temp;
-                EventPlannerClick?.Invoke(temp.Text,plannerAndPlan);
+                if (checkedPlanner != null)
+                    checkedPlanner.CancelCheck();
+                checkedPlanner = button;
+                EventPlannerClick?.Invoke(button.Text,plannerAndPlan);
             }
             else
             {
-                temp.OnCheck();
-                CheckPlan = temp;
+                button.OnCheck();
+                checkedPlanner = button;
                 
             }
         }
@@ -101,9 +101,9 @@ namespace demo1W.Control_From._1W
         {
             // No mouse press comes before this call, so the button is checked here as a press
             // would, and Lb_Click unchecks the previous choice and announces this one.
-            var temp = allPlanner.Find(o => o.Text == planner);
-            temp.OnCheck();
-            Lb_Click(temp, null);
+            var button = allPlanner.Find(o => o.Text == planner);
+            button.OnCheck();
+            Lb_Click(button, null);
         }
     }
     /// <summary>

@@ -48,7 +48,7 @@ namespace demo1W.Control_From._1W
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.UserControl_PlanButton_MouseDown);
             this.MouseEnter += new System.EventHandler(this.UserControl_PlanButton_MouseEnter);
             this.MouseLeave += new System.EventHandler(this.UserControl_PlanButton_MouseLeave);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button1_MouseUp);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.UserControl_PlanButton_MouseUp);
             this.BackColor = System.Drawing.Color.Transparent;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.ResumeLayout(false);

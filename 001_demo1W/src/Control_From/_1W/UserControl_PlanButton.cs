@@ -24,7 +24,7 @@ namespace demo1W.Control_From._1W
         public Image imageDown { get; set; } = Resources.PlanBtDown;
         [Description("按钮选中状态")]
         [Category("扩展属性")]
-        public Image imageChenck { get; set; } = Resources.PlanBtCheck;
+        public Image imageCheck { get; set; } = Resources.PlanBtCheck;
         #endregion
         public UserControl_PlanButton()
         {
@@ -47,7 +47,7 @@ namespace demo1W.Control_From._1W
             if (isCheck == false)
             {
                 isCheck = true;
-                this.BackgroundImage = imageChenck;
+                this.BackgroundImage = imageCheck;
             }
         }
 
@@ -57,25 +57,25 @@ namespace demo1W.Control_From._1W
         /// </summary>
         private void UserControl_PlanButton_MouseDown(object sender, MouseEventArgs e)
         {
-            var temp = sender as Button;
+            var button = sender as Button;
             if (isCheck == true)
             {
                 isCheck = false;
-                temp.BackgroundImage = imageDown;
+                button.BackgroundImage = imageDown;
             }
             else
             {
                 isCheck = true;
-                temp.BackgroundImage = imageChenck;
+                button.BackgroundImage = imageCheck;
             }
         }
 
         private void UserControl_PlanButton_MouseEnter(object sender, EventArgs e)
         {
-            var temp = sender as Button;
+            var button = sender as Button;
             if (isCheck == false)
             {
-                temp.BackgroundImage = imageEnter;
+                button.BackgroundImage = imageEnter;
             }
          
         }
@@ -83,10 +83,10 @@ namespace demo1W.Control_From._1W
 
         private void UserControl_PlanButton_MouseLeave(object sender, EventArgs e)
         {
-            var temp = sender as Button;
+            var button = sender as Button;
             if (isCheck == false)
             {
-                temp.BackgroundImage = image;
+                button.BackgroundImage = image;
             }
 
         }
@@ -95,12 +95,12 @@ namespace demo1W.Control_From._1W
         /// After a press that unchecked the button, shows the hover image since the pointer is
         /// still over it.
         /// </summary>
-        private void button1_MouseUp(object sender, MouseEventArgs e)
+        private void UserControl_PlanButton_MouseUp(object sender, MouseEventArgs e)
         {
-            var temp = sender as Button;
+            var button = sender as Button;
             if (isCheck == false)
             {
-                temp.BackgroundImage = imageEnter;
+                button.BackgroundImage = imageEnter;
             }
         }
     }
