@@ -27,7 +27,7 @@ namespace Tests
             api.EventLotteryIdLoadComPletion += g => games.TrySetResult(g);
             api.EventCustomerServiceQQLoadComPlention += q => qq.TrySetResult(q);
             api.EventSoftAdLoadComPlention += s => softad.TrySetResult(s);
-            api.evnetUserDueHandle += () => due.TrySetResult(true);
+            api.eventUserDueHandle += () => due.TrySetResult(true);
             using (var client = listener.AcceptTcpClient())
             {
                 var stream = client.GetStream();

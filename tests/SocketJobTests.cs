@@ -202,7 +202,7 @@ namespace Tests
         {
             var api = Login();
             var due = Waiter<bool>();
-            api.evnetUserDueHandle += () => due.TrySetResult(true);
+            api.eventUserDueHandle += () => due.TrySetResult(true);
             Login();
             Assert.True(Await(due.Task));
         }
@@ -247,13 +247,13 @@ namespace Tests
         {
             var gone = Login();
             var due = Waiter<bool>();
-            gone.evnetUserDueHandle += () => due.TrySetResult(true);
+            gone.eventUserDueHandle += () => due.TrySetResult(true);
             var api = Login();
             Await(due.Task);
             bool goneRedrawn = false;
             gone.EventNewLotteryLoadComPletion += d => goneRedrawn = true;
             // Both heartbeats answered, so both notice the restart in the same round, the logged-out one first.
-            Assert.True(SpinWait.SpinUntil(() => api.HeartBeatRetrun && gone.HeartBeatRetrun, 5000));
+            Assert.True(SpinWait.SpinUntil(() => api.HeartBeatReturn && gone.HeartBeatReturn, 5000));
             int port = Server.Port;
             Server.Stop();
             Server = new PlanServer.Server(port, 3600);

@@ -142,7 +142,7 @@ namespace demo1W
             timer1sTick.Tick += timer1_Tick;
             timer1sTick.Start();
             planData.PlanDataChange += PlanData_PlanDataChange;
-            Login.SollaLioApi.evnetUserDueHandle += userDueHandle;
+            Login.SollaLioApi.eventUserDueHandle += userDueHandle;
             LoadPlanner();
 
             //充值链接
@@ -792,7 +792,7 @@ namespace demo1W
             Login.SollaLioApi.EventSoftAdLoadComPlention -= HuangMaApiOnEventSoftAdLoadComPlention;
             Login.SollaLioApi.EventPlanResultUserExpired -= HuangMaApiOnEventPlanResultUserExpired;
 
-            Login.SollaLioApi.evnetUserDueHandle -= userDueHandle;
+            Login.SollaLioApi.eventUserDueHandle -= userDueHandle;
             Login.SollaLioApi.ExitLogin();
             timer1sTick.Dispose();
             ClosingRemoveEvent();

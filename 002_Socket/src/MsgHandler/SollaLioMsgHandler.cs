@@ -338,7 +338,7 @@ namespace Socket.MsgHandler
 
         private void _server_eventQuitLogin()
         {
-            evnetUserDueHandle?.Invoke();
+            eventUserDueHandle?.Invoke();
         }
 
 

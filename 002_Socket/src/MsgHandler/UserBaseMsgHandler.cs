@@ -13,7 +13,7 @@ namespace Socket.MsgHandler
     /// </summary>
     public class UserBaseMsgHandler : IMsgHandler
     {
-        public Action evnetUserDueHandle;
+        public Action eventUserDueHandle;
         #region 登录信息
         DateTime _ExpiryTime;       //用户到期时间
         DateTime _NowServerTime;    //服务器此时此刻的时间
@@ -55,7 +55,7 @@ namespace Socket.MsgHandler
         /// <summary>
         /// 用户剩余时间
         /// </summary>
-        private TimeSpan _ReminingTime;
+        private TimeSpan _RemainingTime;
         private bool threadExit;
         internal ServerApi _server;
 
@@ -63,7 +63,7 @@ namespace Socket.MsgHandler
 
         public string StrReTime
         {
-            get { return TimeTools.RemainingTimeShow(_ReminingTime); }
+            get { return TimeTools.RemainingTimeShow(_RemainingTime); }
         }
         #endregion
         #region 事件回调
@@ -200,10 +200,10 @@ namespace Socket.MsgHandler
         #region 本地接收 重连
         private void ReceiveHeartbeat(string data)
         {
-            HeartBeatRetrun = true;
+            HeartBeatReturn = true;
         }
         System.Threading.Timer HeartTimer;
-        public bool HeartBeatRetrun;
+        public bool HeartBeatReturn;
         bool _headReconnet;
         private string _uri;
         private int _prot;
@@ -385,7 +385,7 @@ namespace Socket.MsgHandler
                     UserExpiration();
                     Thread.Sleep(10000);
                 }
-                _ReminingTime = _ExpiryTime - ti; //用于界面显示
+                _RemainingTime = _ExpiryTime - ti; //用于界面显示
             } while (loop);
         }
         /// <summary>
@@ -414,21 +414,21 @@ namespace Socket.MsgHandler
         public void ExitLogin()
         {
             threadExit = true;
-            evnetUserDueHandle?.Invoke();
+            eventUserDueHandle?.Invoke();
         }
 
         private void Head()
         {
             while (true)
             {
-                HeartBeatRetrun = false;
+                HeartBeatReturn = false;
                 _server.Heartbeat();
                 Thread.Sleep(9000);
                 if (threadExit)
                 {
                     return;
                 }
-                if (!HeartBeatRetrun)
+                if (!HeartBeatReturn)
                 {
                     _server.eventQuitLogin -= ExitLogin;
                     _server.ThreadDispose();
