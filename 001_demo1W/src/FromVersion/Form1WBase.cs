@@ -28,8 +28,8 @@ namespace demo1W.FromVersion
         /// </summary>
         protected void LbLotteryName_Click(object sender, EventArgs e)
         {
-            var thisControl = UserControl_DrowDown_Lottery.GetControl();
-            thisControl.Show((Label)sender, true);
+            var popup = UserControl_DrowDown_Lottery.GetControl();
+            popup.Show((Label)sender, true);
 
         }
 
@@ -55,8 +55,8 @@ namespace demo1W.FromVersion
             // Controls are made on the UI thread, not on the socket's.
             if (InvokeRequired) { Invoke(new Action<List<LotteryId>>(HuangMaApi_EventLotteryIdLoadComPletion), obj); return; }
             // Constructing the drop-down also replaces the static popup that GetControl returns.
-            var thisControl = new UserControl_DrowDown_Lottery(obj);
-            thisControl.eventLotteryChange += DorwDown_eventLotteryChange;
+            var dropDown = new UserControl_DrowDown_Lottery(obj);
+            dropDown.eventLotteryChange += DrowDown_eventLotteryChange;
             var selectlottery = lotteryAndPlannerDatas.Find(i => i.lotteryId == Tools.UserConfig.LotteryId);
             HuangMaApiOnEventPlannerLoadComPletion(selectlottery.lotteryData);
         }
@@ -65,7 +65,7 @@ namespace demo1W.FromVersion
         /// Ids are updated before the plan view is cleared and reloaded, so the reload works
         /// against the new game.
         /// </summary>
-        private void DorwDown_eventLotteryChange(string lottery,string name)
+        private void DrowDown_eventLotteryChange(string lottery,string name)
         {
             //防止重复选中同一彩种触发
             if (Login.SollaLioApi.lotteryId == lottery)

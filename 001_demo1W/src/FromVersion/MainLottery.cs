@@ -13,7 +13,7 @@ namespace demo1W.FromVersion
         /// </summary>
         protected override string GetLotteryText()
         {
-            var str = "";
+            string str;
             switch (Tools.UserConfig.LotteryId)
             {
                 case "102": str = "北京pk10"; break;
