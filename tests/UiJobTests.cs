@@ -35,7 +35,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job01_LogIn_OpensTheEditionWindow_AWrongPasswordOpensNothing()
+        public void LogIn_OpensTheEditionWindow_AWrongPasswordOpensNothing()
         {
             MainForm.mainForm = null;
             var login = new demo1W.Login();
@@ -59,7 +59,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job02_AnotherGameOfTheEdition_ReloadsPlannersPlansDrawAndHistory_AndTheNextStartOpensWithIt()
+        public void AnotherGameOfTheEdition_ReloadsPlannersPlansDrawAndHistory_AndTheNextStartOpensWithIt()
         {
             UserConfig.LotteryId = "102";
             var form = LogIn();
@@ -93,7 +93,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job03_NewestDraw_PeriodBallsCountdownAndHistory()
+        public void NewestDraw_PeriodBallsCountdownAndHistory()
         {
             var form = LogIn();
             var history = Find<ListView>(form, "listView1");
@@ -107,7 +107,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job04_ChoosingAPlanner_AsksAgainForTheChosenPlansUnderIt()
+        public void ChoosingAPlanner_AsksAgainForTheChosenPlansUnderIt()
         {
             var form = LogIn();
             var box = ChoosePlan(form, "冠军");
@@ -123,7 +123,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job05_APlanShowsItsTextUntilChosenAgain_TheTipOnlyWhileEmpty()
+        public void APlanShowsItsTextUntilChosenAgain_TheTipOnlyWhileEmpty()
         {
             var form = LogIn();
             var tip = Find<Label>(form, "lbTip");
@@ -136,7 +136,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job06_ThePeriodSetting_AsksAgainWithTheCountChosen()
+        public void ThePeriodSetting_AsksAgainWithTheCountChosen()
         {
             var form = LogIn();
             var box = ChoosePlan(form, "冠军");
@@ -149,7 +149,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job07_ANewDraw_RefreshesBallsPeriodHistoryAndPlans_WithTheTipSound()
+        public void ANewDraw_RefreshesBallsPeriodHistoryAndPlans_WithTheTipSound()
         {
             var form = LogIn();
             var box = ChoosePlan(form, "冠军");
@@ -164,7 +164,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job08_RechargeByCode_AndTheBuyCodeLinks()
+        public void RechargeByCode_AndTheBuyCodeLinks()
         {
             var form = LogIn();
             var code = Find<Water_Mark_TextBox>(form, "TextBoxRecharge");
@@ -187,7 +187,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job09_ChangePassword_TheNextLogInNeedsTheNewOne()
+        public void ChangePassword_TheNextLogInNeedsTheNewOne()
         {
             var api = new SollaLioMsgHandler("127.0.0.1", Server.Port, "11101", new MsgBox());
             var registered = ServerTest.Waiter<bool>();
@@ -219,7 +219,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_Share_ShowsDrawAndPlans_ItsPushPutsTheNextDrawOnTheClipboard()
+        public void Share_ShowsDrawAndPlans_ItsPushPutsTheNextDrawOnTheClipboard()
         {
             var form = LogIn();
             var box = ChoosePlan(form, "冠军");
@@ -241,7 +241,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_CustomerServiceQQ_TheReadMe()
+        public void CustomerServiceQQ_TheReadMe()
         {
             var form = LogIn();
             var group = Find<LinkLabel>(form, "llabQGroup");
@@ -253,7 +253,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_Copy_AllByTheLabel_TheContextMenu_CtrlA()
+        public void Copy_AllByTheLabel_TheContextMenu_CtrlA()
         {
             var form = LogIn();
             var box = ChoosePlan(form, "冠军");
@@ -276,7 +276,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_TheSameAccountElsewhereShowsItsMessageAndEndsTheProgram_ClosingTheWindowClosesTheLoginForm()
+        public void TheSameAccountElsewhereShowsItsMessageAndEndsTheProgram_ClosingTheWindowClosesTheLoginForm()
         {
             // As Program.Main runs it: the Login form under Application.Run, its own log-in opens the main window.
             MainForm.mainForm = null;
@@ -309,7 +309,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job14_UserDropDownOpensRechargeAndChangePassword_Lottery201TellsEachChange()
+        public void UserDropDownOpensRechargeAndChangePassword_Lottery201TellsEachChange()
         {
             var form = LogIn();
             var user = (Control)typeof(MainForm).GetField("usercontrol_user", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
