@@ -135,8 +135,8 @@ namespace Socket.MsgHandler
         /// <param name="rechangecode"></param>
         public void rechargeCode(string rechangecode)
         {
-            var re = new { rechangecode };
-            sendMsg("rechargeCode", re);
+            var data = new { rechangecode };
+            sendMsg("rechargeCode", data);
         }
         /// <summary>
         /// 销售卡密充值
@@ -145,8 +145,8 @@ namespace Socket.MsgHandler
         /// <param name="qq"></param>
         public void rechargeCode(string rechangecode, string qq)
         {
-            var re = new { rechangecode, qq };
-            sendMsg("rechargeCode", re);
+            var data = new { rechangecode, qq };
+            sendMsg("rechargeCode", data);
         }
         /// <summary>
         /// 积分找回
@@ -382,8 +382,8 @@ namespace Socket.MsgHandler
         /// <param name="notice"></param>
         public void updateProclamation(string notice)
         {
-            var noti = new { notice = notice };
-            sendMsg("updateProclamation", noti);
+            var data = new { notice = notice };
+            sendMsg("updateProclamation", data);
         }
         /// <summary>
         /// 分享计划结果图和计划推送

@@ -379,13 +379,13 @@ namespace Socket.MsgHandler
                     break;
                 }
                 Thread.Sleep(refTime);
-                var ti = DateTime.Now + _ServerTimeAndLocalTimeDifference;
-                if (_ExpiryTime < ti)
+                var serverNow = DateTime.Now + _ServerTimeAndLocalTimeDifference;
+                if (_ExpiryTime < serverNow)
                 {
                     UserExpiration();
                     Thread.Sleep(10000);
                 }
-                _RemainingTime = _ExpiryTime - ti; //用于界面显示
+                _RemainingTime = _ExpiryTime - serverNow; //用于界面显示
             } while (loop);
         }
         /// <summary>
