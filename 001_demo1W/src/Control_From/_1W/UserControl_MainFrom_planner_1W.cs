@@ -131,16 +131,16 @@ namespace demo1W.Control_From._1W
         /// </summary>
         public void Remove(UserControl_PlanButton lab)
         {
-            UserControl_PlanButton temp = null;
+            UserControl_PlanButton match = null;
             foreach (var item in planList)
             {
                 if (item.Text == lab.Text)
-                    temp = item;
+                    match = item;
             }
-            if (temp != null)
+            if (match != null)
             {
-                planList.Remove(temp);
-                EventRemoveItem?.Invoke(temp);
+                planList.Remove(match);
+                EventRemoveItem?.Invoke(match);
             }
         }
         /// <summary>
