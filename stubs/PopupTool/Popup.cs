@@ -15,6 +15,7 @@ namespace PopupTool
             Margin = Padding.Empty;
             Padding = Padding.Empty;
             Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty });
+            Application.ApplicationExit += (sender, e) => Dispose();
         }
 
         /// <summary>
